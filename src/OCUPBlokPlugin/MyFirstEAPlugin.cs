@@ -44,8 +44,7 @@ namespace OCUPBlokPlugin
                     return menuHeader;                      // Vrací název pluginu - konstantu menuHeader
             
                 case menuHeader:
-                    string[] menuItemsLeft = { menuItemAbout};
-                    return menuItemsLeft;
+                    return new string[] { menuItemAbout };
                      
             }
             return "";
